@@ -36,5 +36,18 @@ namespace OneBar_2.ComponentIDE.Compiler
             this.Language = Language;
             this.Source = "";
         }
+
+        public void Save(string ProjectFilePath)
+        {
+            StreamWriter writer = new StreamWriter(ProjectFilePath);
+            writer.WriteLine("[Name]");
+            writer.WriteLine(this.ComponentName);
+            writer.WriteLine("[Language]");
+            writer.WriteLine(this.Language);
+            writer.WriteLine("[Source]");
+            writer.WriteLine(this.Source);
+            writer.Close();
+            writer.Dispose();
+        }
     }
 }
