@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using OneBar_2.GUI;
@@ -149,13 +150,13 @@ namespace OneBar_2.ComponentIDE
             treeNode7.ImageIndex = 1;
             treeNode7.Name = "Node8";
             treeNode7.SelectedImageIndex = 1;
-            treeNode7.Tag = "System.XML.dll";
+            treeNode7.Tag = "System.Xml.dll";
             treeNode7.Text = "System.XML.dll";
             treeNode8.ContextMenuStrip = this.delete;
             treeNode8.ImageIndex = 1;
             treeNode8.Name = "Node9";
             treeNode8.SelectedImageIndex = 1;
-            treeNode8.Tag = "System.XML.Linq.dll";
+            treeNode8.Tag = "System.Xml.Linq.dll";
             treeNode8.Text = "System.XML.Linq.dll";
             treeNode9.ContextMenuStrip = this.delete;
             treeNode9.ImageIndex = 1;
@@ -245,7 +246,19 @@ namespace OneBar_2.ComponentIDE
 
         private void addReferenceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = openFileDialog1.Filter;
+            dialog.Title = openFileDialog1.Title;
+            dialog.InitialDirectory = RuntimeEnvironment.GetRuntimeDirectory();
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                FileInfo ass = new FileInfo(dialog.FileName);
+                TreeNode node = treeView1.Nodes["StandardNode"].Nodes.Add(ass.Name, ass.Name, 1, 1);
+                node.ContextMenuStrip = delete;
+                node.Tag = ass.Name;
+                NotifyBox nb = new NotifyBox("Reference Added Successfully", "A reference to \"" + ass.Name + "\" has been added to your project.", NotifyType.Success);
+                nb.Show();
+            }
         }
 
         private void openFileDialog1_FileOk(object sender, CancelEventArgs e)
