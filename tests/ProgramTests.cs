@@ -31,6 +31,16 @@ public class ProgramTests
     }
 
     [Fact]
+    public void StartScreenKeepsOneChoiceChecked()
+    {
+        IDEStartScreen start = new IDEStartScreen();
+        start.OpenRadioButton.Checked = true;
+        Assert.False(start.NewRadioButton.Checked);
+        start.NewRadioButton.Checked = true;
+        Assert.False(start.OpenRadioButton.Checked);
+    }
+
+    [Fact]
     public void NewProjectIsWrittenAndOpensAgain()
     {
         Component created = this.NewProject("C#", "MyPanel");

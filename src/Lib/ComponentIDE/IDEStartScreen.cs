@@ -91,6 +91,7 @@ namespace OneBar_2.ComponentIDE
             this.OpenRadioButton.Size = new Size(14, 13);
             this.OpenRadioButton.TabIndex = 0;
             this.OpenRadioButton.UseVisualStyleBackColor = true;
+            this.OpenRadioButton.CheckedChanged += new EventHandler(this.OpenRadioButton_CheckedChanged);
             this.button1.Location = new Point(0x102, 13);
             this.button1.Name = "button1";
             this.button1.Size = new Size(30, 0x17);
@@ -172,6 +173,7 @@ namespace OneBar_2.ComponentIDE
             this.NewRadioButton.TabIndex = 2;
             this.NewRadioButton.TabStop = true;
             this.NewRadioButton.UseVisualStyleBackColor = true;
+            this.NewRadioButton.CheckedChanged += new EventHandler(this.NewRadioButton_CheckedChanged);
             this.button3.Location = new Point(0xe7, 0xc7);
             this.button3.Name = "button3";
             this.button3.Size = new Size(0x4b, 0x17);
@@ -221,6 +223,16 @@ namespace OneBar_2.ComponentIDE
         {
             base.DialogResult = DialogResult.OK;
             base.Close();
+        }
+
+        private void OpenRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            this.NewRadioButton.Checked = !this.OpenRadioButton.Checked;
+        }
+
+        private void NewRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            this.OpenRadioButton.Checked = !this.NewRadioButton.Checked;
         }
 
         private void OpenProject_FileOk(object sender, CancelEventArgs e)
