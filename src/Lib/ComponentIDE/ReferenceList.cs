@@ -73,7 +73,7 @@ namespace OneBar_2.ComponentIDE
             this.customadd.SuspendLayout();
             this.SuspendLayout();
             // 
-            // contextMenuStrip1
+            // delete
             // 
             this.delete.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem2});
